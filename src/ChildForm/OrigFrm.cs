@@ -653,8 +653,8 @@ namespace CytaTra.ChildForm
                 if (SaveData == 1)
                 {
                     if (WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 8, MainFrm.m_SysInfo.AinType[0], MainFrm.m_SysInfo.AinType[1]) &&
-                        WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 9, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMin[0]))
-                        && WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 11, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMax[0])))
+                        WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 11, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMin[0]))
+                        && WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 9, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMax[0])))
                     {
                     }
                     else
@@ -665,8 +665,8 @@ namespace CytaTra.ChildForm
                 else
                 {
                     if (WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 8, MainFrm.m_SysInfo.AinType[0], MainFrm.m_SysInfo.AinType[1]) &&
-                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 10, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMin[1])) &&
-                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 12, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMax[1])))
+                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 12, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMin[1])) &&
+                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 10, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMax[1])))
                     {
                     }
                     else
@@ -932,14 +932,13 @@ namespace CytaTra.ChildForm
             }
             if (num == 1)
             {
-                // Channel 1's value is at hex offset 6 and channel 2's at 10, and both are parsed
-                // as decimal, not hex. A short reply makes Substring throw after the failure
-                // message.
-                nArValue[0] = Convert.ToInt16(recv.Substring(6, 4));
+                // Channel 1's value is at hex offset 6 and channel 2's at 10. A short reply makes
+                // Substring throw after the failure message.
+                nArValue[0] = Convert.ToInt16(recv.Substring(6, 4), 16);
             }
             else if(num == 2)
             {
-                nArValue[1] = Convert.ToInt16(recv.Substring(10, 4));
+                nArValue[1] = Convert.ToInt16(recv.Substring(10, 4), 16);
             }
             else
             {
