@@ -3,6 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 dotnet build tests/CytaTra.Tests/CytaTra.Tests.csproj -nologo -v q
+BOARD_DATA=tests/CytaTra.Tests/board.txt
 . stubs/up.sh
 export BOARD_PORT
 PACKAGES=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
