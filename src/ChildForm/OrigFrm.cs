@@ -188,12 +188,10 @@ namespace CytaTra.ChildForm
             if (dataGridView.InvokeRequired)
             {
                 DataViewAddDelegate addDataViewDelegate = new DataViewAddDelegate(DataViewInit);
-                // EndInvoke is called on the delegate rather than through the control, so a
-                // failure here is swallowed and the add is dropped.
                 IAsyncResult asyncResult = this.dataGridView.BeginInvoke(addDataViewDelegate);
                 try
                 {
-                    addDataViewDelegate.EndInvoke(asyncResult);
+                    this.dataGridView.EndInvoke(asyncResult);
                 }
                 catch (Exception)
                 {
@@ -216,14 +214,14 @@ namespace CytaTra.ChildForm
                 return;
             if (MainFrm.m_SysInfo.Group_B == null)
                 return;
-            // int.Parse throws on an empty or non-numeric box, and the key filter still lets '-'
-            // and '.' through, so a value like "1." ends this handler with an exception.
-            if (int.Parse(tbBNum.Text) < 2 || int.Parse(tbBNum.Text) > 12)
+            // An empty or non-numeric box (the key filter lets '-' and '.' through) gets the range
+            // message.
+            if (!int.TryParse(tbBNum.Text, out int nNum) || nNum < 2 || nNum > 12)
             {
                 MessageBox.Show("电池节数请重新输入,输入范围2-12.");
                 tbBNum.Text = "2";
             }
-            else if (int.Parse(tbStartB.Text) > 11 || int.Parse(tbStartB.Text) < 1)
+            else if (!int.TryParse(tbStartB.Text, out int nStart) || nStart > 11 || nStart < 1)
             {
                 MessageBox.Show("开始电池节数请重新输入,输入范围1-11.");
             }
@@ -284,7 +282,7 @@ namespace CytaTra.ChildForm
                     // The arrays are indexed by grid row, so row n always maps to group slot n.
                     // This only holds while rows are added in order and none are deleted between
                     // adds.
-                    MainFrm.m_SysInfo.Group_B[index] = Convert.ToByte(tbStartB.Text);
+                    MainFrm.m_SysInfo.Group_B[index] = Convert.ToByte(dataGridView.Rows[index].Cells[1].Value);
                     MainFrm.m_SysInfo.Group_No[index] = Convert.ToByte(tbBNum.Text);
                 }
                 else
@@ -313,7 +311,7 @@ namespace CytaTra.ChildForm
                 // EndInvoke is normally skipped and the delete runs later on the UI thread.
                 if (asyncResult.IsCompleted)
                 {
-                    delDataViewDelegate.EndInvoke(asyncResult);
+                    this.dataGridView.EndInvoke(asyncResult);
                 }
             }
             else
@@ -353,7 +351,7 @@ namespace CytaTra.ChildForm
                     IAsyncResult asyncResult = this.dataGridView.BeginInvoke(boardDataViewDelegate);
                     try
                     {
-                        boardDataViewDelegate.EndInvoke(asyncResult);
+                        this.dataGridView.EndInvoke(asyncResult);
                     }
                     catch (Exception)
                     {
@@ -493,9 +491,10 @@ namespace CytaTra.ChildForm
             BaseClass.m_MainFrm.AddMess("Rx:" + strRe);
             //主从问答
             string strData = MainFrm.m_serialPort.byWriteRead(send05);
-            // The third and fourth hex characters of the reply hold its byte count; for example
-            // "2A" gives 42 bytes, so 21 registers are decoded into nArUValue.
-            int dataLength = Convert.ToInt32(strData.Substring(4, 2), 16);
+            // The fifth and sixth hex characters of the reply hold its byte count; for example
+            // "2A" gives 42 bytes, so 21 registers are decoded into nArUValue. A missing or short
+            // reply decodes nothing.
+            int dataLength = strData.Length > 10 ? Convert.ToInt32(strData.Substring(4, 2), 16) : 0;
             for (int i = 0; i < dataLength / 2; i++)
             {
                 // Each register is four hex characters from offset 6, read as a signed 16-bit
@@ -515,9 +514,8 @@ namespace CytaTra.ChildForm
                 }
 
             }
-            // This tests the length of the sent frame, not the reply, so a missing reply does not
-            // make the method return false.
-            if (send.Length <= 10)
+            // A missing or short reply makes the method return false.
+            if (strData.Length <= 10)
             {
                 return false;
             }
@@ -529,8 +527,7 @@ namespace CytaTra.ChildForm
         private bool InitModbus()
         {
             // Cross-thread checks are switched off while the text boxes are filled, because this
-            // method can be reached from a non-UI thread. If an exception is thrown, the early
-            // return leaves the checks off.
+            // method can be reached from a non-UI thread.
             CheckForIllegalCrossThreadCalls = false;
             try
             {
@@ -567,6 +564,7 @@ namespace CytaTra.ChildForm
             }
             catch
             {
+                CheckForIllegalCrossThreadCalls = true;
                 return false;
             }
             CheckForIllegalCrossThreadCalls = true;
@@ -585,10 +583,10 @@ namespace CytaTra.ChildForm
         {
             string bStart = tbStartB.Text;
             string bNum = tbBNum.Text;
-            int nbStart = Convert.ToInt32(bStart);
-            int nbNum = Convert.ToInt32(bNum);
-            // The range messages are shown but do not stop the write, which goes ahead with
-            // whatever the grid and boxes hold.
+            int.TryParse(bStart, out int nbStart);
+            int.TryParse(bNum, out int nbNum);
+            // The range messages are shown (text that is not a number counts as 0) but do not stop
+            // the write, which goes ahead with whatever the grid and boxes hold.
             if (nbStart <= 0 || nbStart > 12)
             {
                 if (BaseClass.m_MainFrm.m_languagestyte == LanguageStyte.Chinese)
@@ -633,28 +631,29 @@ namespace CytaTra.ChildForm
                 }
                 MainFrm.m_SysInfo.AinType[0] = Convert.ToByte(Convert.ToUInt32(cboAinType1.SelectedIndex));
                 MainFrm.m_SysInfo.AinType[1] = Convert.ToByte(Convert.ToUInt32(cboAinType2.SelectedIndex));
-                // AdMin and AdMax are passed through BigEndianToLittleEndian here, while
+                // The limits are typed with one decimal and kept in tenths, as the board holds
+                // them. AdMin and AdMax are passed through BigEndianToLittleEndian here, while
                 // WriteBroadOrignAll uses AAaa_aaAA for the same fields; which path ran decides
                 // the stored form.
                 MainFrm.m_SysInfo.AdMin[0] = Convert.ToInt16(MainFrm.m_Tool
-                    .BigEndianToLittleEndian(Convert.ToInt32(tbAdMin1.Text)));
-                MainFrm.m_SysInfo.AdMax[0] = Convert.ToInt16(MainFrm.m_Tool.BigEndianToLittleEndian(Convert.ToInt32(tbAdMax1.Text)));
-                MainFrm.m_SysInfo.AdMin[1] = Convert.ToInt16(MainFrm.m_Tool.BigEndianToLittleEndian(Convert.ToInt32(tbAdMin2.Text)));
-                MainFrm.m_SysInfo.AdMax[1] = Convert.ToInt16(MainFrm.m_Tool.BigEndianToLittleEndian(Convert.ToInt32(tbAdMax2.Text)));
+                    .BigEndianToLittleEndian(Convert.ToInt32(Convert.ToDouble(tbAdMin1.Text) * 10)));
+                MainFrm.m_SysInfo.AdMax[0] = Convert.ToInt16(MainFrm.m_Tool.BigEndianToLittleEndian(Convert.ToInt32(Convert.ToDouble(tbAdMax1.Text) * 10)));
+                MainFrm.m_SysInfo.AdMin[1] = Convert.ToInt16(MainFrm.m_Tool.BigEndianToLittleEndian(Convert.ToInt32(Convert.ToDouble(tbAdMin2.Text) * 10)));
+                MainFrm.m_SysInfo.AdMax[1] = Convert.ToInt16(MainFrm.m_Tool.BigEndianToLittleEndian(Convert.ToInt32(Convert.ToDouble(tbAdMax2.Text) * 10)));
 
-                byte SlaveAddr = 0x01;
+                byte SlaveAddr = Convert.ToByte(int.Parse(MainFrm.addressByte));
                 object obj = MainFrm.m_SysInfo;
                 int AddrReg = 40000;
                 byte num = Convert.ToByte(6);
 
                 // SaveData 1 writes the AI1 limits, to registers 40009 and 40011. Any other value
-                // writes AI2, to 40010 and 40012. Register 40008 always carries both input types,
-                // as the high and low byte.
+                // writes AI2, to 40010 and 40012, each limit high byte first. Register 40008 always
+                // carries both input types, as the high and low byte.
                 if (SaveData == 1)
                 {
                     if (WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 8, MainFrm.m_SysInfo.AinType[0], MainFrm.m_SysInfo.AinType[1]) &&
-                        WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 11, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMin[0]))
-                        && WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 9, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMax[0])))
+                        WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 11, (byte)(MainFrm.m_SysInfo.AdMin[0] >> 8), (byte)MainFrm.m_SysInfo.AdMin[0])
+                        && WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 9, (byte)(MainFrm.m_SysInfo.AdMax[0] >> 8), (byte)MainFrm.m_SysInfo.AdMax[0]))
                     {
                     }
                     else
@@ -665,8 +664,8 @@ namespace CytaTra.ChildForm
                 else
                 {
                     if (WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 8, MainFrm.m_SysInfo.AinType[0], MainFrm.m_SysInfo.AinType[1]) &&
-                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 12, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMin[1])) &&
-                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 10, 0x00, Convert.ToByte(MainFrm.m_SysInfo.AdMax[1])))
+                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 12, (byte)(MainFrm.m_SysInfo.AdMin[1] >> 8), (byte)MainFrm.m_SysInfo.AdMin[1]) &&
+                         WriteModbusSigle(SlaveAddr, 0x06, AddrReg + 10, (byte)(MainFrm.m_SysInfo.AdMax[1] >> 8), (byte)MainFrm.m_SysInfo.AdMax[1]))
                     {
                     }
                     else
@@ -722,8 +721,8 @@ namespace CytaTra.ChildForm
         {
             string bStart = tbStartB.Text;
             string bNum = tbBNum.Text;
-            int nbStart = Convert.ToInt32(bStart);
-            int nbNum = Convert.ToInt32(bNum);
+            int.TryParse(bStart, out int nbStart);
+            int.TryParse(bNum, out int nbNum);
             if (nbStart <= 0 || nbStart > 12)
             {
                 if (BaseClass.m_MainFrm.m_languagestyte == LanguageStyte.Chinese)
@@ -804,8 +803,7 @@ namespace CytaTra.ChildForm
             string recv = MainFrm.m_serialPort.strRead();
             BaseClass.m_MainFrm.AddMess("Rx:" + recv);
 
-            // The success message needs a reply of at least ten hex characters, but the method
-            // returns true either way.
+            // The success message and the result need a reply of at least ten hex characters.
             if (recv.Length >= 10)
             {
                 if (BaseClass.m_MainFrm.m_languagestyte == LanguageStyte.Chinese)
@@ -819,7 +817,7 @@ namespace CytaTra.ChildForm
             }
             #endregion 
 
-            return true;
+            return recv.Length >= 10;
         }
         /// <summary>
         /// MODBUS单个参数赋值
@@ -830,7 +828,7 @@ namespace CytaTra.ChildForm
         {
             try
             {
-                byte SlaveAddr = 0x01;
+                byte SlaveAddr = Convert.ToByte(int.Parse(MainFrm.addressByte));
                 byte funcode = Convert.ToByte(6);
                 int regaddr = 10;
                 //写寄存器数据
@@ -913,13 +911,15 @@ namespace CytaTra.ChildForm
         /// <returns></returns>
         public bool ReadModbusRealValue(byte bFunCode, byte bAddr, byte bNum , int num)
         {
-            byte[] sendmess5 = MainFrm.m_Modbus.SetModbusReadData(1, bFunCode, 0,  bAddr, 0, bNum);
+            byte[] sendmess5 = MainFrm.m_Modbus.SetModbusReadData(Convert.ToByte(int.Parse(MainFrm.addressByte)), bFunCode, 0,  bAddr, 0, bNum);
             string send = MainFrm.m_Tool.byteToHexStr(sendmess5);
             BaseClass.m_MainFrm.AddMess("Tx:" + send);
             MainFrm.m_serialPort.Write(sendmess5);
             MainFrm.SleepOnTime(10, 10, true);
             string recv = MainFrm.m_serialPort.strRead();
-            if (recv.Length < 10)
+            // A reply too short for its registers is a failure: address, function, byte count,
+            // four hex characters a register and the CRC.
+            if (recv.Length < 10 + 4 * bNum)
             {
                 if (BaseClass.m_MainFrm.m_languagestyte == LanguageStyte.Chinese)
                 {
@@ -929,11 +929,12 @@ namespace CytaTra.ChildForm
                 {
                     MessageBox.Show("Failed to read current value data");
                 }
+                BaseClass.m_MainFrm.AddMess("Rx:" + recv);
+                return false;
             }
             if (num == 1)
             {
-                // Channel 1's value is at hex offset 6 and channel 2's at 10. A short reply makes
-                // Substring throw after the failure message.
+                // Channel 1's value is at hex offset 6 and channel 2's at 10.
                 nArValue[0] = Convert.ToInt16(recv.Substring(6, 4), 16);
             }
             else if(num == 2)

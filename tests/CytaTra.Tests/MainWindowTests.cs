@@ -74,6 +74,22 @@ namespace CytaTra.Tests
         }
 
         [Fact]
+        public void ValueReadsGoToTheTypedAddressAndFailWhenNothingAnswers()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                window.Open();
+                window.Click("btnRead");
+                window.Control<TextBox>("tbAddr").Text = "2";
+                Assert.False(window.Orig.ReadModbusOrignAll(MainFrm.addressByte));
+                Assert.False(window.Orig.ReadModbusRealValue(0x04, 19, 2, 2));
+                Assert.Equal(new[] { "Tx:020400130002", "Rx:" },
+                    window.Messages.Skip(window.Messages.Length - 2).Select(m => m.Substring(0, System.Math.Min(m.Length, 15))));
+                Assert.Equal(new[] { "读取当前值数据失败" }, window.Dialogs);
+            }
+        }
+
+        [Fact]
         public void GroupsAreAddedAndDeletedWithinTheirRange()
         {
             using (MainWindow window = new MainWindow())
@@ -84,15 +100,19 @@ namespace CytaTra.Tests
                 window.SetOrig("tbStartB", "1");
                 window.SetOrig("tbBNum", "13");
                 window.ClickOrig("btnAddB");
-                Assert.Equal(new[] { "电池节数请重新输入,输入范围2-12." }, window.Dialogs);
+                window.SetOrig("tbStartB", "");
+                window.ClickOrig("btnAddB");
+                Assert.Equal(new[] { "电池节数请重新输入,输入范围2-12.", "开始电池节数请重新输入,输入范围1-11." }, window.Dialogs);
                 Assert.Equal(count, window.Groups.Length);
 
+                window.SetOrig("tbStartB", "1");
                 window.SetOrig("tbBNum", "3");
                 window.ClickOrig("btnAddB");
                 DataGridViewRow added = window.Groups.Last();
                 Assert.Equal(count + 1, window.Groups.Length);
                 Assert.Equal(new object[] { count, "1", "3" }, added.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
                 Assert.Equal("4", window.OrigControl<TextBox>("tbStartB").Text);
+                Assert.Equal(1, MainFrm.m_SysInfo.Group_B[count]);
 
                 window.OrigControl<DataGridView>("dataGridView").CurrentCell = added.Cells[0];
                 window.ClickOrig("btnDelB");
@@ -122,8 +142,9 @@ namespace CytaTra.Tests
                 window.SetOrig("tbAdMax1", "20.5");
                 window.SetOrig("tbAdMin2", "-3.2");
                 window.SetOrig("tbAdMax2", "100");
+                window.SetOrig("tbStartB", "");
                 window.Click("btnSave");
-                Assert.Equal(new[] { "保存数据成功" }, window.Dialogs);
+                Assert.Equal(new[] { "电池组号设置错误，取值1-12", "保存数据成功" }, window.Dialogs);
                 Assert.StartsWith("Tx:01109C40000D1A", window.Messages[window.Messages.Length - 2]);
 
                 grid.Rows.Clear();
@@ -147,20 +168,23 @@ namespace CytaTra.Tests
                 window.Click("btnRead");
                 window.OrigControl<ComboBox>("cboAinType1").SelectedIndex = 1;
                 window.OrigControl<ComboBox>("cboAinType2").SelectedIndex = 0;
-                window.SetOrig("tbAdMin1", "2");
-                window.SetOrig("tbAdMax1", "10");
+                window.SetOrig("tbAdMin1", "-1.5");
+                window.SetOrig("tbAdMax1", "300");
                 window.SetOrig("tbAdMin2", "0");
                 window.SetOrig("tbAdMax2", "10");
                 int before = window.Messages.Length;
                 window.Click("btnSaveAI1");
                 Assert.Empty(window.Dialogs);
-                Assert.Equal(new[] { "Tx:01069C480100", "Tx:01069C4B0002", "Tx:01069C49000A" },
+                Assert.Equal(new[] { "Tx:01069C480100", "Tx:01069C4BFFF1", "Tx:01069C490BB8" },
                     window.Messages.Skip(before).Where(m => m.StartsWith("Tx:")).Select(m => m.Substring(0, 15)));
                 window.Click("btnRead");
                 Assert.Equal(1, window.OrigControl<ComboBox>("cboAinType1").SelectedIndex);
+                Assert.Equal("-1.5", window.OrigControl<TextBox>("tbAdMin1").Text);
+                Assert.Equal("300", window.OrigControl<TextBox>("tbAdMax1").Text);
 
-                window.SetOrig("tbAdMin2", "0.5");
+                window.Control<TextBox>("tbAddr").Text = "2";
                 window.Click("btnSaveAI1");
+                Assert.StartsWith("Tx:02069C48", window.Messages[window.Messages.Length - 2]);
                 Assert.Equal(new[] { "保存数据失败" }, window.Dialogs);
             }
         }
