@@ -133,12 +133,13 @@ namespace CytaTra.UsualClass
                 hexTemp2 = "0" + hexTemp2;            //补“0”
                 mHex = hexTemp1 + hexTemp2;
             }
-            // The characters are ASCII-encoded and then decoded back, so the result is the padded
-            // text itself, with any non-ASCII character turned into '?'.
+            // Each pair of hex digits becomes one byte, decoded as ASCII; a byte over 7F becomes
+            // '?'.
             char[] charBuffer = mHex.ToArray();
             Encoding encoding = new ASCIIEncoding();
-            byte[] bytes = new byte[charBuffer.Length];
-            bytes = encoding.GetBytes(charBuffer);
+            byte[] bytes = new byte[charBuffer.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+                bytes[i] = Convert.ToByte(mHex.Substring(i * 2, 2), 16);
 
             mHex = encoding.GetString(bytes);
 
@@ -146,7 +147,7 @@ namespace CytaTra.UsualClass
         }
         /// <summary>
         /// As in HexToStr, an odd last digit is padded and bad pairs become 0. The bytes are then
-        /// decoded with the ANSI code page.
+        /// decoded with the given encoding.
         /// </summary>
         public string HexstrToAscii(string hs, Encoding encode)
         {
@@ -164,7 +165,7 @@ namespace CytaTra.UsualClass
                 if (!byte.TryParse(hs.Substring(i, 2), System.Globalization.NumberStyles.HexNumber, null, out vBytes[i / 2]))
                     vBytes[i / 2] = 0;
 
-            hs = System.Text.Encoding.Default.GetString(vBytes);
+            hs = encode.GetString(vBytes);
 
             return hs;
 
@@ -259,7 +260,7 @@ namespace CytaTra.UsualClass
 
         public static bool IsHexadecimal(string str)
         {
-            return Regex.IsMatch(str, @"[A-Fa-f0-9]+$");
+            return Regex.IsMatch(str, @"^[A-Fa-f0-9]+$");
         }
 
         //将“31 32 33 41 42 63 64”样式的十六进制数据转换成对应的字符数据（12345Abcd）
@@ -267,6 +268,7 @@ namespace CytaTra.UsualClass
         {
             //将字符串变成字节数组，得到的是“31 32 33 41 42 63 64”对应的字节数值，应为49 50 51 65 66 99 100
             byte[] tmpByte = strToToHexByte(hexString);
+            if (tmpByte == null) return "";
             //将字节数组逐位合成为一个字符串，得到“49 50 51 65 66 99 100 ”，结果中包含一个空格分隔
             string strTemp = "";
             // Each byte's decimal value goes in with a space after it. The Trim and Split below
@@ -669,10 +671,10 @@ namespace CytaTra.UsualClass
         public byte[] GetFixLengthByte161(string hexString, int length)
         {
             byte[] rst = new byte[length];
-            // Only uppercase digits are recognised. A lowercase or other character gives IndexOf
-            // -1, which corrupts that byte without any error.
+            // Digits of either case are recognised. Any other character gives IndexOf -1, which
+            // corrupts that byte without any error.
             string strBit = "0123456789ABCDEF";
-            char[] hexChar = hexString.ToCharArray();
+            char[] hexChar = hexString.ToUpper().ToCharArray();
 
             // An odd trailing digit is ignored.
             byte[] data = new byte[hexString.Length / 2];
@@ -704,8 +706,8 @@ namespace CytaTra.UsualClass
         /// <returns>转换后的byte数组</returns>    
         public static byte[] StructToBytes(object structObj, int size = 0)
         {
-            // A non-zero size sets how many bytes are copied out. Marshal.SizeOf is used when size
-            // is zero.
+            // A non-zero size sets how many bytes are copied out; past the struct's own size they
+            // stay zero. Marshal.SizeOf is used when size is zero.
             if (size == 0)
             {
                 size = Marshal.SizeOf(structObj);
@@ -723,7 +725,7 @@ namespace CytaTra.UsualClass
                 Marshal.StructureToPtr(structObj, structPtr, false);
 
                 //从内存空间拷到byte数组   
-                Marshal.Copy(structPtr, bytes, 0, size);
+                Marshal.Copy(structPtr, bytes, 0, Math.Min(size, Marshal.SizeOf(structObj)));
 
                 //返回byte数组   
                 return bytes;
@@ -824,7 +826,7 @@ namespace CytaTra.UsualClass
             hex = hex.Replace(" ", "");
             if (hex.Length % 2 != 0)
             {
-                hex += "20";//空格
+                hex = hex.Insert(hex.Length - 1, "0");//补“0”
             }
             // 需要将 hex 转换成 byte 数组。 
             byte[] bytes = new byte[hex.Length / 2];
@@ -892,8 +894,8 @@ namespace CytaTra.UsualClass
             ipCode = ipCode & 0x00FFFFFF | uint.Parse(str1) << 24;
 
 
-            // Convert.ToByte throws OverflowException unless the packed value is 255 or less.
-            data = Convert.ToByte(ipCode);
+            // Only the last octet fits in the byte, as ByteToIP reads it back.
+            data = (byte)ipCode;
             return data;
         }
 
@@ -957,7 +959,7 @@ namespace CytaTra.UsualClass
         /// <returns></returns>
         public bool isSingleNumberic(string message, out float result)
         {
-            Regex rex = new Regex(@"^\d+$");
+            Regex rex = new Regex(@"^\d+(\.\d+)?$");
             result = -1;
             if (rex.IsMatch(message))
             {
@@ -988,7 +990,7 @@ namespace CytaTra.UsualClass
             {
                 return false;
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -1011,7 +1013,7 @@ namespace CytaTra.UsualClass
             {
                 return false;
             }
-            return true;
+            return false;
         }
 
         //16/32/64 位数据切换

@@ -60,6 +60,26 @@ namespace CytaTra.Tests
         }
 
         [Fact]
+        public void HexTextDecodesToCharactersAndBytes()
+        {
+            Assert.Equal("AB", EncodingTool.HexToASCII("4142"));
+            Assert.Equal("A", m_Tool.HexstrToAscii("4100", System.Text.Encoding.Unicode));
+            Assert.True(EncodingTool.IsHexadecimal("0aF9"));
+            Assert.False(EncodingTool.IsHexadecimal("xyz41"));
+            Assert.Equal(new byte[] { 0xAB, 0x0C }, m_Tool.GetFixLengthByte161("ab0c", 2));
+            Assert.Equal(new[] { "0", "0", "0", "4" }, m_Tool.ByteToIP(m_Tool.IPToByte("1", "2", "3", "4")));
+        }
+
+        [Fact]
+        public void RangeChecksRefuseValuesOutsideTheirRange()
+        {
+            Assert.True(m_Tool.FigIntData(5, 10, 0));
+            Assert.False(m_Tool.FigIntData(20, 10, 0));
+            Assert.True(m_Tool.FigSingleData(1.5f, 10, 0));
+            Assert.False(m_Tool.FigSingleData(20.5f, 10, 0));
+        }
+
+        [Fact]
         public void SysInfoSurvivesStructToBytesAndBack()
         {
             SYSINFO info = new SYSINFO
