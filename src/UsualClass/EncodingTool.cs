@@ -133,13 +133,10 @@ namespace CytaTra.UsualClass
                 hexTemp2 = "0" + hexTemp2;            //补“0”
                 mHex = hexTemp1 + hexTemp2;
             }
-            // Each pair of hex digits becomes one byte, decoded as ASCII; a byte over 7F becomes
-            // '?'.
-            char[] charBuffer = mHex.ToArray();
+            // Each pair of hex digits becomes one byte (strToToHexByte), decoded as ASCII; a byte
+            // over 7F becomes '?'.
             Encoding encoding = new ASCIIEncoding();
-            byte[] bytes = new byte[charBuffer.Length / 2];
-            for (int i = 0; i < bytes.Length; i++)
-                bytes[i] = Convert.ToByte(mHex.Substring(i * 2, 2), 16);
+            byte[] bytes = new EncodingTool().strToToHexByte(mHex);
 
             mHex = encoding.GetString(bytes);
 
