@@ -150,19 +150,19 @@ namespace CytaTra
         }
 
         /// <summary>
-        /// 语言切换; EnToCh shows English and ChToEn Chinese.
+        /// 语言切换
         /// </summary>
         private void cboLanguage_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboLanguage.SelectedIndex == 1)
             {
                 m_MainFrm.m_languagestyte = LanguageStyte.Enlish;
-                m_OrigFrm.EnToCh();
+                m_OrigFrm.ShowEnglish();
             }
             else
             {
                 m_MainFrm.m_languagestyte = LanguageStyte.Chinese;
-                m_OrigFrm.ChToEn();
+                m_OrigFrm.ShowChinese();
             }
         }
     }

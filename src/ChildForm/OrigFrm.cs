@@ -33,9 +33,9 @@ namespace CytaTra.ChildForm
         }
 
         /// <summary>
-        /// 汉译英
+        /// 中文界面
         /// </summary>
-        public void ChToEn()
+        public void ShowChinese()
         {
             label1.Text = "电池分组设置：";
             label1.Location = new System.Drawing.Point(20, 17);
@@ -105,9 +105,9 @@ namespace CytaTra.ChildForm
         }
 
         /// <summary>
-        /// 英译汉
+        /// 英文界面
         /// </summary>
-        public void EnToCh()
+        public void ShowEnglish()
         {
             label1.Text = "Battery Group Setting：";
             label1.Location = new System.Drawing.Point(20, 17);
