@@ -7,7 +7,7 @@ namespace CytaTra
     public delegate void  DelAddMess(string sMess);
 
     /// <summary>
-    /// keine Variable delegieren
+    /// Callback with no arguments.
     /// </summary>
     public delegate void DeleVisitControl();
 
