@@ -473,15 +473,15 @@ namespace CytaTra.ChildForm
             }
             //发送04功能码，读输入寄存器
             byte BroadAddr = Convert.ToByte(int.Parse(data));
-            byte PhysicAddr = Convert.ToByte(0);
-            byte num = Convert.ToByte(21);
+            byte PhysicAddr = 0;
+            byte num = 21;
 
             // Function 04 reads input registers starting at address 0; 21 registers covers the 12
             // cells, 6 groups, the total and the 2 AI values.
-            byte[] send05 = MainFrm.m_Modbus.SetModbusReadData(BroadAddr, 0x04, 0x00, PhysicAddr, 0x00, num);
-            string send = MainFrm.m_Tool.byteToHexStr(send05);
+            byte[] sendmess4 = MainFrm.m_Modbus.SetModbusReadData(BroadAddr, 0x04, 0x00, PhysicAddr, 0x00, num);
+            string send = MainFrm.m_Tool.byteToHexStr(sendmess4);
             BaseClass.m_MainFrm.AddMess("Tx:" + send);
-            MainFrm.m_serialPort.Write(send05);
+            MainFrm.m_serialPort.Write(sendmess4);
             // The first exchange only logs the reply. The values actually parsed come from the
             // second request made by byWriteRead, so each call sends the read twice.
             MainFrm.SleepOnTime(10, 10, true);
@@ -490,7 +490,7 @@ namespace CytaTra.ChildForm
             string strRe = MainFrm.m_serialPort.strRead();
             BaseClass.m_MainFrm.AddMess("Rx:" + strRe);
             //主从问答
-            string strData = MainFrm.m_serialPort.byWriteRead(send05);
+            string strData = MainFrm.m_serialPort.byWriteRead(sendmess4);
             // The fifth and sixth hex characters of the reply hold its byte count; for example
             // "2A" gives 42 bytes, so 21 registers are decoded into nArUValue. A missing or short
             // reply decodes nothing.
@@ -499,7 +499,7 @@ namespace CytaTra.ChildForm
             {
                 // Each register is four hex characters from offset 6, read as a signed 16-bit
                 // value and divided by 10; for example "04D2" is 1234, stored as 123.4.
-                nArUValue[i] = (double)Convert.ToInt16(strData.Substring(6 + 4 * i, 4), 16) / 10d;
+                nArUValue[i] = Convert.ToInt16(strData.Substring(6 + 4 * i, 4), 16) / 10d;
                 Trace.WriteLine("第" + i.ToString() + "的值是" + nArUValue[i].ToString());
             }
             if (!InitModbus())
@@ -629,8 +629,8 @@ namespace CytaTra.ChildForm
                         }
                     }
                 }
-                MainFrm.m_SysInfo.AinType[0] = Convert.ToByte(Convert.ToUInt32(cboAinType1.SelectedIndex));
-                MainFrm.m_SysInfo.AinType[1] = Convert.ToByte(Convert.ToUInt32(cboAinType2.SelectedIndex));
+                MainFrm.m_SysInfo.AinType[0] = Convert.ToByte(cboAinType1.SelectedIndex);
+                MainFrm.m_SysInfo.AinType[1] = Convert.ToByte(cboAinType2.SelectedIndex);
                 // The limits are typed with one decimal and kept in tenths, as the board holds
                 // them. AdMin and AdMax are passed through BigEndianToLittleEndian here, while
                 // WriteBroadOrignAll uses AAaa_aaAA for the same fields; which path ran decides
@@ -642,9 +642,7 @@ namespace CytaTra.ChildForm
                 MainFrm.m_SysInfo.AdMax[1] = Convert.ToInt16(MainFrm.m_Tool.BigEndianToLittleEndian(Convert.ToInt32(Convert.ToDouble(tbAdMax2.Text) * 10)));
 
                 byte SlaveAddr = Convert.ToByte(int.Parse(MainFrm.addressByte));
-                object obj = MainFrm.m_SysInfo;
                 int AddrReg = 40000;
-                byte num = Convert.ToByte(6);
 
                 // SaveData 1 writes the AI1 limits, to registers 40009 and 40011. Any other value
                 // writes AI2, to 40010 and 40012, each limit high byte first. Register 40008 always
@@ -693,10 +691,10 @@ namespace CytaTra.ChildForm
         {
             try
             {
-                byte[] sendmess8 = MainFrm.m_Modbus.SetModbusWriteData(bSlave, bFunCode, nStartAdd, DataHigh, DataLow);
-                string send = MainFrm.m_Tool.byteToHexStr(sendmess8);
+                byte[] sendmess = MainFrm.m_Modbus.SetModbusWriteData(bSlave, bFunCode, nStartAdd, DataHigh, DataLow);
+                string send = MainFrm.m_Tool.byteToHexStr(sendmess);
                 BaseClass.m_MainFrm.AddMess("Tx:" + send);
-                MainFrm.m_serialPort.Write(sendmess8);
+                MainFrm.m_serialPort.Write(sendmess);
                 MainFrm.SleepOnTime(10, 10, true);
                 string recv = MainFrm.m_serialPort.strRead();
                 BaseClass.m_MainFrm.AddMess("Rx:" + recv);
@@ -770,8 +768,8 @@ namespace CytaTra.ChildForm
                     MainFrm.m_SysInfo.Group_No[i] = Convert.ToByte(dataGridView.Rows[i].Cells[2].Value);
                 }
             }
-            MainFrm.m_SysInfo.AinType[0] = Convert.ToByte(Convert.ToUInt32(cboAinType1.SelectedIndex));
-            MainFrm.m_SysInfo.AinType[1] = Convert.ToByte(Convert.ToUInt32(cboAinType2.SelectedIndex));
+            MainFrm.m_SysInfo.AinType[0] = Convert.ToByte(cboAinType1.SelectedIndex);
+            MainFrm.m_SysInfo.AinType[1] = Convert.ToByte(cboAinType2.SelectedIndex);
             MainFrm.m_SysInfo.AdMin[0] = MainFrm.m_Tool.AAaa_aaAA(tbAdMin1.Text);
             MainFrm.m_SysInfo.AdMax[0] = MainFrm.m_Tool.AAaa_aaAA(tbAdMax1.Text);
             MainFrm.m_SysInfo.AdMin[1] = MainFrm.m_Tool.AAaa_aaAA(tbAdMin2.Text);
@@ -786,7 +784,7 @@ namespace CytaTra.ChildForm
 
             object obj = MainFrm.m_SysInfo;
             int AddrReg = 40000;
-            byte num = Convert.ToByte(16);
+            byte num = 16;
             // The whole m_SysInfo struct is serialised and written with function 16 from register
             // 40000. The register count is half the marshalled byte size, so the struct size must
             // stay even and match the device layout.
@@ -829,13 +827,11 @@ namespace CytaTra.ChildForm
             try
             {
                 byte SlaveAddr = Convert.ToByte(int.Parse(MainFrm.addressByte));
-                byte funcode = Convert.ToByte(6);
+                byte funcode = 6;
                 int regaddr = 10;
                 //写寄存器数据
-                short initValue = 0;
                 if (num == 1)
                 {
-                    initValue = nArValue[0];
                     // Register 10 packs both AI values, one byte each. The channel being saved
                     // takes its byte from the text box and the other keeps its cached nArValue
                     // byte, so the cache must be current before saving.
@@ -859,7 +855,6 @@ namespace CytaTra.ChildForm
                 }
                 else if (num == 2)
                 {
-                    initValue = nArValue[1];
                     byte[] sendmess6 = MainFrm.m_Modbus.SetModbusWriteData(SlaveAddr, funcode, regaddr, Convert.ToByte(nArValue[0]) , Convert.ToByte(textBox_CurrentValue2.Text));
                     string send = MainFrm.m_Tool.byteToHexStr(sendmess6);
                     BaseClass.m_MainFrm.AddMess("Tx:" + send);
@@ -880,7 +875,7 @@ namespace CytaTra.ChildForm
                 }
                 // The cache is refreshed after the write, so the next single-channel save keeps
                 // the value just written for the other channel.
-                nArValue[0] = Convert.ToInt16(textBox_CurrentValue1.Text); ;
+                nArValue[0] = Convert.ToInt16(textBox_CurrentValue1.Text);
                 nArValue[1] = Convert.ToInt16(textBox_CurrentValue2.Text);   
             }
             catch
@@ -911,10 +906,10 @@ namespace CytaTra.ChildForm
         /// <returns></returns>
         public bool ReadModbusRealValue(byte bFunCode, byte bAddr, byte bNum , int num)
         {
-            byte[] sendmess5 = MainFrm.m_Modbus.SetModbusReadData(Convert.ToByte(int.Parse(MainFrm.addressByte)), bFunCode, 0,  bAddr, 0, bNum);
-            string send = MainFrm.m_Tool.byteToHexStr(sendmess5);
+            byte[] sendmess = MainFrm.m_Modbus.SetModbusReadData(Convert.ToByte(int.Parse(MainFrm.addressByte)), bFunCode, 0,  bAddr, 0, bNum);
+            string send = MainFrm.m_Tool.byteToHexStr(sendmess);
             BaseClass.m_MainFrm.AddMess("Tx:" + send);
-            MainFrm.m_serialPort.Write(sendmess5);
+            MainFrm.m_serialPort.Write(sendmess);
             MainFrm.SleepOnTime(10, 10, true);
             string recv = MainFrm.m_serialPort.strRead();
             // A reply too short for its registers is a failure: address, function, byte count,
@@ -940,10 +935,6 @@ namespace CytaTra.ChildForm
             else if(num == 2)
             {
                 nArValue[1] = Convert.ToInt16(recv.Substring(10, 4), 16);
-            }
-            else
-            {
-
             }
             MainFrm.SleepOnTime(10, 10, true);
             BaseClass.m_MainFrm.AddMess("Rx:" + recv);
@@ -992,11 +983,7 @@ namespace CytaTra.ChildForm
             // Only digits, '.', '-' and backspace (char 8) are let through. '-' may appear
             // anywhere, so later parsing can still fail.
             e.Handled = !((e.KeyChar >= '0') && (e.KeyChar <= '9')) && (e.KeyChar != '.');
-            if ((e.KeyChar == 8) || (e.KeyChar == '-') || (e.KeyChar == '.') || (e.KeyChar == 8)) //(e.KeyChar == 46)--小数             //'8'退格键，
-            {
-                e.Handled = false;
-            }
-            if (e.KeyChar == '.')
+            if ((e.KeyChar == 8) || (e.KeyChar == '-') || (e.KeyChar == '.')) //(e.KeyChar == 46)--小数             //'8'退格键，
             {
                 e.Handled = false;
             }
