@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -23,34 +22,29 @@ namespace CytaTra.UsualClass
         {
             // Encoding.Unicode is UTF-16 little-endian, so each character becomes two bytes
             // despite the method name. For example, "A" gives 0x41, 0x00.
-            byte[] mybythe = Encoding.Unicode.GetBytes(buf);
-            return mybythe;
+            return Encoding.Unicode.GetBytes(buf);
         }
         //转化字节
         public string DecodingASCII(byte[] bt)
         {
-            string myStr = Encoding.Unicode.GetString(bt);
-            return myStr;
+            return Encoding.Unicode.GetString(bt);
         }
 
         public static byte[] EncodingUTF_8(string buf)
         {
-            byte[] mybythe = Encoding.UTF8.GetBytes(buf);
-            return mybythe;
+            return Encoding.UTF8.GetBytes(buf);
         }
         //转化字节
         public static string DecodingUTF_8(byte[] bt)
         {
-            string myStr = Encoding.UTF8.GetString(bt);
-            return myStr;
+            return Encoding.UTF8.GetString(bt);
         }
         /// <summary>
         /// 字符串转Byte
         /// </summary>
         public byte[] StringToByte(string str)
         {
-            byte[] byStr = System.Text.Encoding.Default.GetBytes(str);
-            return byStr;
+            return Encoding.Default.GetBytes(str);
         }
 
         /// <summary>
@@ -58,8 +52,7 @@ namespace CytaTra.UsualClass
         /// </summary>
         public string ByteToString(byte[] byteArray)
         {
-            string str = System.Text.Encoding.Default.GetString(byteArray);
-            return str;
+            return Encoding.Default.GetString(byteArray);
         }
 
         /// <summary>
@@ -67,8 +60,7 @@ namespace CytaTra.UsualClass
         /// </summary>
         public byte[] StringTobyte(string str)
         {
-            byte[] sendbuff = Encoding.ASCII.GetBytes(str);
-            return sendbuff;
+            return Encoding.ASCII.GetBytes(str);
         }
 
         /// <summary>
@@ -110,8 +102,7 @@ namespace CytaTra.UsualClass
 
             // The result is the same bytes as uppercase hex with no separators, so this only
             // normalises case, padding and spacing.
-            string mDest = BitConverter.ToString(vBytes).Replace("-", "");
-            return mDest;
+            return BitConverter.ToString(vBytes).Replace("-", "");
         }
 
         /// <summary>
@@ -121,9 +112,6 @@ namespace CytaTra.UsualClass
         /// <returns></returns>
         public static string HexToASCII(string mHex)      //将HEX格式的字符串转为正常格式，大小写均可
         {
-            // The odd-length check and padding below use mHex itself, not this trimmed copy.
-            string tmpascii = mHex.Trim();
-
             if (mHex.Length <= 0) return "";
 
             if (mHex.Length % 2 != 0)     //如果你发送了单数的16进制字符
@@ -135,12 +123,7 @@ namespace CytaTra.UsualClass
             }
             // Each pair of hex digits becomes one byte (strToToHexByte), decoded as ASCII; a byte
             // over 7F becomes '?'.
-            Encoding encoding = new ASCIIEncoding();
-            byte[] bytes = new EncodingTool().strToToHexByte(mHex);
-
-            mHex = encoding.GetString(bytes);
-
-            return mHex;
+            return Encoding.ASCII.GetString(new EncodingTool().strToToHexByte(mHex));
         }
         /// <summary>
         /// As in HexToStr, an odd last digit is padded and bad pairs become 0. The bytes are then
@@ -162,9 +145,7 @@ namespace CytaTra.UsualClass
                 if (!byte.TryParse(hs.Substring(i, 2), System.Globalization.NumberStyles.HexNumber, null, out vBytes[i / 2]))
                     vBytes[i / 2] = 0;
 
-            hs = encode.GetString(vBytes);
-
-            return hs;
+            return encode.GetString(vBytes);
 
         }
         public string AsciiToHexstr(string str)
@@ -196,14 +177,13 @@ namespace CytaTra.UsualClass
         {
             //四个字节及以下的都是4个字节的float数据，需要补齐
             //正则表达式匹配8个16进制位
-            MatchCollection mactchCollection = Regex.Matches(str, "[0-9A-Fa-f]{2}");
+            MatchCollection matchCollection = Regex.Matches(str, "[0-9A-Fa-f]{2}");
             //存储数据的数组
-            byte[] bytes = new byte[mactchCollection.Count];
+            byte[] bytes = new byte[matchCollection.Count];
             //依次转为为16进制数据
             for (int i = 0; i < bytes.Length; i++)
-                bytes[i] = byte.Parse(mactchCollection[i].Value, System.Globalization.NumberStyles.AllowHexSpecifier);
-            float d = BitConverter.ToSingle(bytes.ToArray(), 0);
-            return d;
+                bytes[i] = byte.Parse(matchCollection[i].Value, System.Globalization.NumberStyles.AllowHexSpecifier);
+            return BitConverter.ToSingle(bytes, 0);
 
 
         }
@@ -285,22 +265,19 @@ namespace CytaTra.UsualClass
                 int intTemp = Convert.ToInt32(strAryTemp[i]);
                 charTemp[i] = Convert.ToChar(intTemp);
             }
-            //将字符数组放到字符串model中
-            string model = new string(charTemp);
-            return model;
+            //将字符数组放到字符串中
+            return new string(charTemp);
         }
         //字符数组转string
         public string charToString(char[] byteArray)
         {
-            string model = new string(byteArray);
-            return model;
+            return new string(byteArray);
         }
 
         public string byteToString(byte[] byteArray)
         {
             //使用ASCII解码
-            string str = System.Text.Encoding.ASCII.GetString(byteArray);
-            return str;
+            return Encoding.ASCII.GetString(byteArray);
         }
         /// 转换为十六进制字符串
         /// </summary>
@@ -349,20 +326,17 @@ namespace CytaTra.UsualClass
         {
             // The output uses dashes, for example "01-03-0A". A null array makes BitConverter
             // throw.
-            string str = BitConverter.ToString(m_receiveData, 0);
-            return str;
+            return BitConverter.ToString(m_receiveData, 0);
         }
 
         public string byteTostring(byte byteArray)
         {
-            string str = Convert.ToInt32(byteArray).ToString();
-            return str;
+            return byteArray.ToString();
         }
 
         public byte stringTobyte(string str)
         {
-            byte model = Convert.ToByte(str);
-            return model;
+            return Convert.ToByte(str);
         }
 
         /// <summary>
@@ -414,13 +388,9 @@ namespace CytaTra.UsualClass
         public byte[] strToToHexByte1(string hexString)
         {
             hexString = hexString.Replace(" ", "");
-            byte[] bytes = new byte[hexString.Length];
 
-            // The array allocated above is replaced. The result length is the ANSI byte count of
-            // the text, not its character count.
-            bytes = System.Text.Encoding.Default.GetBytes(hexString);
-
-            return bytes;
+            // The result length is the ANSI byte count of the text, not its character count.
+            return Encoding.Default.GetBytes(hexString);
         }
 
 
@@ -447,7 +417,7 @@ namespace CytaTra.UsualClass
         {
             DateTime time = new DateTime(1970, 1, 1, 0, 0, 0);
             // Seconds are counted from the Unix epoch in UTC and then shown in local time.
-            time = time.AddSeconds((double)d).ToLocalTime();
+            time = time.AddSeconds(d).ToLocalTime();
             return time;
         }
 
@@ -463,8 +433,7 @@ namespace CytaTra.UsualClass
             // throw.
             DateTime timeStampStart = new DateTime(1970, 1, 1, 8, 0, 0);
             DateTime date = Convert.ToDateTime(dt);
-            UInt32 timeStamp = Convert.ToUInt32((date - timeStampStart).TotalSeconds);
-            return timeStamp;
+            return Convert.ToUInt32((date - timeStampStart).TotalSeconds);
         }
 
         /// <summary>
@@ -503,12 +472,11 @@ namespace CytaTra.UsualClass
         {
             // Zero-pads or cuts s to length. s itself is not changed.
             byte[] rst = new byte[length];
-            byte[] rstrTemp = s;
             for (int i = 0; i < length; ++i)
             {
-                if (i < rstrTemp.Length)
+                if (i < s.Length)
                 {
-                    rst[i] = rstrTemp[i];
+                    rst[i] = s[i];
                 }
                 else
                 {
@@ -608,9 +576,8 @@ namespace CytaTra.UsualClass
             {
                 Array.Reverse(rst);
             }
-            int temp = BitConverter.ToInt32(rst, 0);
             //将字节数组转回小端  
-            return temp;
+            return BitConverter.ToInt32(rst, 0);
         }
 
         /// <summary>
@@ -626,10 +593,8 @@ namespace CytaTra.UsualClass
                 // The result keeps BitConverter's dashes, for example "31-32-00-...".
                 Array.Reverse(rst);
             }
-            string str = BitConverter.ToString(rst);
-
             //将字节数组转回小端  
-            return str;
+            return BitConverter.ToString(rst);
         }
 
 
@@ -681,12 +646,11 @@ namespace CytaTra.UsualClass
                 h += strBit.IndexOf(hexChar[2 * i + 1]);
                 data[i] = (byte)(h & 0xFF);
             }
-            byte[] rstrTemp = data;
             for (int i = 0; i < length; ++i)
             {
-                if (i < rstrTemp.Length)
+                if (i < data.Length)
                 {
-                    rst[i] = rstrTemp[i];
+                    rst[i] = data[i];
                 }
                 else
                 {
@@ -799,10 +763,10 @@ namespace CytaTra.UsualClass
             // A negative value formats as eight digits. For example, -10 gives "FFFFFFF6", so only
             // the last four digits are kept.
             reversestr = reversestr.Substring(reversestr.Length - 4, 4);
-            string _16 = reversestr.Substring(0, 2);
-            string _16_1 = reversestr.Substring(2, 2);
+            string high = reversestr.Substring(0, 2);
+            string low = reversestr.Substring(2, 2);
 
-            return Convert.ToInt16((_16_1 + "" + _16), 16);
+            return Convert.ToInt16(low + high, 16);
         }
 
 
@@ -858,8 +822,7 @@ namespace CytaTra.UsualClass
             var byte2 = (byte)((ipCode & 0x00FF0000) >> 16);
             var byte3 = (byte)((ipCode & 0x0000FF00) >> 8);
             var byte4 = (byte)(ipCode & 0x000000FF);
-            var ipStr = string.Format("{0}.{1}.{2}.{3}", byte1, byte2, byte3, byte4);
-            return ipStr;
+            return string.Format("{0}.{1}.{2}.{3}", byte1, byte2, byte3, byte4);
         }
 
         /// <summary>
@@ -884,7 +847,6 @@ namespace CytaTra.UsualClass
         /// <returns></returns>
         public byte IPToByte(string str1, string str2, string str3,string str4)
         {
-            byte data;
             var ipCode = 0xFFFFFF00 | byte.Parse(str4);
             ipCode = ipCode & 0xFFFF00FF | uint.Parse(str3) << 8;
             ipCode = ipCode & 0xFF00FFFF | uint.Parse(str2) << 16;
@@ -892,8 +854,7 @@ namespace CytaTra.UsualClass
 
 
             // Only the last octet fits in the byte, as ByteToIP reads it back.
-            data = (byte)ipCode;
-            return data;
+            return (byte)ipCode;
         }
 
 
@@ -1032,7 +993,7 @@ namespace CytaTra.UsualClass
         {
             // Each half is swapped and the halves change places. For example, 0x11223344 gives
             // 0x44332211.
-            return (int)(((SwapInt16((short)n) & 0xffff) << 0x10) | (SwapInt16((short)(n >> 0x10)) & 0xffff));
+            return ((SwapInt16((short)n) & 0xffff) << 0x10) | (SwapInt16((short)(n >> 0x10)) & 0xffff);
         }
 
         public uint SwapUInt32(uint n)
@@ -1042,7 +1003,7 @@ namespace CytaTra.UsualClass
         public Int64 SwapInt64(Int64 n)
         {
             // The same pattern as SwapInt32 with 32-bit halves, which reverses all eight bytes.
-            return (Int64)(((SwapInt32((int)n) & 0xffffffffL) << 0x20) | (SwapInt32((int)(n >> 0x20)) & 0xffffffffL));
+            return ((SwapInt32((int)n) & 0xffffffffL) << 0x20) | (SwapInt32((int)(n >> 0x20)) & 0xffffffffL);
         }
 
         public UInt64 SwapUInt64(UInt64 n)
@@ -1062,8 +1023,7 @@ namespace CytaTra.UsualClass
             {
                 Array.Reverse(rst);
             }
-            short rs = BitConverter.ToInt16(rst, 0);
-            return rs;
+            return BitConverter.ToInt16(rst, 0);
         }
     }
 }
