@@ -108,7 +108,7 @@ namespace CytaTra.UsualClass
         public byte[] SetModbusReadData(byte SlaveAddr, byte FunCode, byte HighAddr, byte LowAddr, byte HighData, byte LowData)
         {
             byte[] data = new byte[8];
-            byte[] MyData = new byte[2];
+            byte[] crc = new byte[2];
 
             data[0] = SlaveAddr;
             data[1] = FunCode;
@@ -118,10 +118,10 @@ namespace CytaTra.UsualClass
             data[4] = HighData;
             data[5] = LowData;
 
-            GetCRC(data, ref MyData);
+            GetCRC(data, ref crc);
 
-            data[data.Length - 2] = MyData[0];
-            data[data.Length - 1] = MyData[1];
+            data[data.Length - 2] = crc[0];
+            data[data.Length - 1] = crc[1];
 
             return data;
 
@@ -134,7 +134,7 @@ namespace CytaTra.UsualClass
         public byte[] SetModbusWriteData(byte SlaveAddr, byte FunCode, int Addr, byte DataHigh, byte DataLow)
         {
             byte[] data = new byte[8];
-            byte[] MyData = new byte[2];
+            byte[] crc = new byte[2];
 
             data[0] = SlaveAddr;
             data[1] = FunCode;
@@ -152,10 +152,10 @@ namespace CytaTra.UsualClass
             data[4] = DataHigh;
             data[5] = DataLow;
 
-            GetCRC(data, ref MyData);
+            GetCRC(data, ref crc);
 
-            data[data.Length - 2] = MyData[0];
-            data[data.Length - 1] = MyData[1];
+            data[data.Length - 2] = crc[0];
+            data[data.Length - 1] = crc[1];
 
             return data;
 
@@ -168,7 +168,7 @@ namespace CytaTra.UsualClass
         public byte[] SetModbus16WriteData(byte SlaveAddr, byte FunCode, byte HighAddr, byte LowAddr, byte HighData, byte LowData, int Count, int data)
         {
             byte[] Data = new byte[11];
-            byte[] MyData = new byte[2];
+            byte[] crc = new byte[2];
 
             Data[0] = SlaveAddr;
             Data[1] = FunCode;
@@ -180,23 +180,23 @@ namespace CytaTra.UsualClass
 
             // Same hex-text split as the address in SetModbusWriteData. For example, 0x1A2B gives
             // 0x1A, 0x2B.
-            string adr = data.ToString("X");
-            if (adr.Length <= 2)
+            string nData = data.ToString("X");
+            if (nData.Length <= 2)
             {
                 Data[7] = 0;
-                Data[8] = Convert.ToByte(adr, 16);
+                Data[8] = Convert.ToByte(nData, 16);
             }
             else
             {
-                Data[7] = Convert.ToByte(adr.Substring(0, adr.Length - 2), 16);
-                Data[8] = Convert.ToByte(adr.Substring(adr.Length - 2, 2), 16);
+                Data[7] = Convert.ToByte(nData.Substring(0, nData.Length - 2), 16);
+                Data[8] = Convert.ToByte(nData.Substring(nData.Length - 2, 2), 16);
             }
 
 
-            GetCRC(Data, ref MyData);
+            GetCRC(Data, ref crc);
 
-            Data[Data.Length - 2] = MyData[0];
-            Data[Data.Length - 1] = MyData[1];
+            Data[Data.Length - 2] = crc[0];
+            Data[Data.Length - 1] = crc[1];
 
             return Data;
 
@@ -208,7 +208,7 @@ namespace CytaTra.UsualClass
         public byte[] SetModbus16WriteData(byte SlaveAddr, byte FunCode, byte HighAddr, byte LowAddr, byte HighData, byte LowData, int Count, byte data1, byte data2)
         {
             byte[] Data = new byte[11];
-            byte[] MyData = new byte[2];
+            byte[] crc = new byte[2];
 
             Data[0] = SlaveAddr;
             Data[1] = FunCode;
@@ -220,10 +220,10 @@ namespace CytaTra.UsualClass
             Data[7] = data1;
             Data[8] = data2;
 
-            GetCRC(Data, ref MyData);
+            GetCRC(Data, ref crc);
 
-            Data[Data.Length - 2] = MyData[0];
-            Data[Data.Length - 1] = MyData[1];
+            Data[Data.Length - 2] = crc[0];
+            Data[Data.Length - 1] = crc[1];
 
             return Data;
 
@@ -241,7 +241,7 @@ namespace CytaTra.UsualClass
                 byte[] strBuff = MainFrm.m_Tool.strToToHexByte(context);
 
                 byte[] bBuff = new byte[strBuff.Length + 10];
-                byte[] MyData = new byte[2];
+                byte[] crc = new byte[2];
 
                 bBuff[0] = slave;
                 bBuff[1] = func;
@@ -278,10 +278,10 @@ namespace CytaTra.UsualClass
                     bBuff[8 + i] = strBuff[i];
                 }
 
-                Modbus.GetCRC(bBuff, ref MyData);
+                Modbus.GetCRC(bBuff, ref crc);
 
-                bBuff[bBuff.Length - 2] = MyData[0];
-                bBuff[bBuff.Length - 1] = MyData[1];
+                bBuff[bBuff.Length - 2] = crc[0];
+                bBuff[bBuff.Length - 1] = crc[1];
 
                 return bBuff;
 
@@ -299,7 +299,7 @@ namespace CytaTra.UsualClass
         public byte[] SetBoolReadData(byte slave, byte func, byte HighBit, byte LowBit, byte HighNum, byte LowNum, int addr)
         {
             byte[] data = new byte[10];
-            byte[] MyData = new byte[2];
+            byte[] crc = new byte[2];
 
             data[0] = slave;
             data[1] = func;
@@ -308,22 +308,22 @@ namespace CytaTra.UsualClass
             data[4] = HighNum;
             data[5] = LowNum;
 
-            string mnb = addr.ToString("X");
-            if (mnb.Length <= 2)
+            string nAddr = addr.ToString("X");
+            if (nAddr.Length <= 2)
             {
                 data[6] = 0;
-                data[7] = Convert.ToByte(mnb, 16);
+                data[7] = Convert.ToByte(nAddr, 16);
             }
             else
             {
-                data[6] = Convert.ToByte(mnb.Substring(0, mnb.Length - 2), 16);
-                data[7] = Convert.ToByte(mnb.Substring(mnb.Length - 2, 2), 16);
+                data[6] = Convert.ToByte(nAddr.Substring(0, nAddr.Length - 2), 16);
+                data[7] = Convert.ToByte(nAddr.Substring(nAddr.Length - 2, 2), 16);
             }
 
-            GetCRC(data, ref MyData);
+            GetCRC(data, ref crc);
 
-            data[data.Length - 2] = MyData[0];
-            data[data.Length - 1] = MyData[1];
+            data[data.Length - 2] = crc[0];
+            data[data.Length - 1] = crc[1];
 
             return data;
 
@@ -340,7 +340,7 @@ namespace CytaTra.UsualClass
                 byte[] strBuff = MainFrm.m_Tool.strToToHexByte(context);
 
                 byte[] bBuff = new byte[strBuff.Length + 9];
-                byte[] MyData = new byte[2];
+                byte[] crc = new byte[2];
 
                 bBuff[0] = nSlave;
                 bBuff[1] = nFuncode;
@@ -377,10 +377,10 @@ namespace CytaTra.UsualClass
                     bBuff[7 + i] = strBuff[i];
                 }
 
-                Modbus.GetCRC(bBuff, ref MyData);
+                Modbus.GetCRC(bBuff, ref crc);
 
-                bBuff[bBuff.Length - 2] = MyData[0];
-                bBuff[bBuff.Length - 1] = MyData[1];
+                bBuff[bBuff.Length - 2] = crc[0];
+                bBuff[bBuff.Length - 1] = crc[1];
 
                 return bBuff;
 
@@ -401,7 +401,7 @@ namespace CytaTra.UsualClass
 
 
             byte[] bBuff = new byte[8];
-            byte[] bMyData = new byte[2];
+            byte[] bCrc = new byte[2];
 
             bBuff[0] = bSlave;
             bBuff[1] = funcode;
@@ -431,10 +431,10 @@ namespace CytaTra.UsualClass
             }
 
 
-            GetCRC(bBuff, ref bMyData);
+            GetCRC(bBuff, ref bCrc);
 
-            bBuff[bBuff.Length - 2] = bMyData[0];
-            bBuff[bBuff.Length - 1] = bMyData[1];
+            bBuff[bBuff.Length - 2] = bCrc[0];
+            bBuff[bBuff.Length - 1] = bCrc[1];
 
             return bBuff;
 
