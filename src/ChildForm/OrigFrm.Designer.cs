@@ -679,7 +679,7 @@ namespace CytaTra.ChildForm
             this.tbAdMax2.Size = new System.Drawing.Size(46, 21);
             this.tbAdMax2.TabIndex = 10;
             this.tbAdMax2.Text = "10";
-            this.tbAdMax2.TextChanged += new System.EventHandler(this.tbAdMax2_TextChanged);
+            this.tbAdMax2.TextChanged += new System.EventHandler(this.tbAd_TextChanged);
             this.tbAdMax2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // tbAdMin2
@@ -689,7 +689,7 @@ namespace CytaTra.ChildForm
             this.tbAdMin2.Size = new System.Drawing.Size(46, 21);
             this.tbAdMin2.TabIndex = 8;
             this.tbAdMin2.Text = "0";
-            this.tbAdMin2.TextChanged += new System.EventHandler(this.tbAdMax2_TextChanged);
+            this.tbAdMin2.TextChanged += new System.EventHandler(this.tbAd_TextChanged);
             this.tbAdMin2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // cboAinType2
@@ -742,7 +742,7 @@ namespace CytaTra.ChildForm
             this.tbAdMax1.Size = new System.Drawing.Size(46, 21);
             this.tbAdMax1.TabIndex = 10;
             this.tbAdMax1.Text = "10";
-            this.tbAdMax1.TextChanged += new System.EventHandler(this.tbAdMax2_TextChanged);
+            this.tbAdMax1.TextChanged += new System.EventHandler(this.tbAd_TextChanged);
             this.tbAdMax1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // tbAdMin1
@@ -752,7 +752,7 @@ namespace CytaTra.ChildForm
             this.tbAdMin1.Size = new System.Drawing.Size(46, 21);
             this.tbAdMin1.TabIndex = 8;
             this.tbAdMin1.Text = "0";
-            this.tbAdMin1.TextChanged += new System.EventHandler(this.tbAdMax2_TextChanged);
+            this.tbAdMin1.TextChanged += new System.EventHandler(this.tbAd_TextChanged);
             this.tbAdMin1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_KeyPress);
             // 
             // cboAinType1

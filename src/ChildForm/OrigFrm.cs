@@ -993,7 +993,7 @@ namespace CytaTra.ChildForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void tbAdMax2_TextChanged(object sender, EventArgs e)
+        private void tbAd_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = sender as TextBox;
             double ttemp;
