@@ -785,10 +785,7 @@ namespace CytaTra.UsualClass
             hex = hex.Replace("\n", "");
             hex = hex.Replace("\\", "");
             hex = hex.Replace(" ", "");
-            if (hex.Length % 2 != 0)
-            {
-                hex = hex.Insert(hex.Length - 1, "0");//补“0”
-            }
+            hex = GetFixLengStringForByte(hex);//补“0”
             // 需要将 hex 转换成 byte 数组。 
             byte[] bytes = new byte[hex.Length / 2];
 
